@@ -21,7 +21,7 @@ public class MoveBackground : MonoBehaviour {
 			PlayerController.OneTimeOnly=true;
 			PlayerController.Score+=1;
 			Slide1point=false;
-			transform.Translate(new Vector3(0,speed*horizontalDirection*Time.deltaTime,0));
 		}
+		transform.Translate(new Vector3(0,speed*horizontalDirection*Time.deltaTime,0));
 	}
 }

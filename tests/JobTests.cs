@@ -60,6 +60,6 @@ public class JobTests
 		Assert.Equal(score + 1, PlayerController.Score);
 		Assert.True(PlayerController.OneTimeOnly);
 		Assert.False(MoveBackground.Slide1point);
-		Assert.Equal(-0.04f, background.transform.localPosition.y);
+		Assert.Equal(-2.04f, background.transform.localPosition.y, 3);
 	}
 }
