@@ -10,11 +10,11 @@ public class AdsController : MonoBehaviour
     public static string ChartboostIdiOS = null;
     public static string ChartboostSecretiOS;
     public static string Vunglekey;
-    static int instance;
+    static int instanceCount;
 
     void Awake()
     {
-        instance++;
+        instanceCount++;
         // The plugin wrapper is bound to this GameObject, so both show methods need Awake to have
         // run first.
         mMobilecoreAndroid = new MobilecoreAndroid(gameObject);
