@@ -2,9 +2,9 @@ using UnityEngine;
 using Xunit;
 using static Program;
 
-public class JobTests
+public class GameTests
 {
-	public JobTests() => Build();
+	public GameTests() => Build();
 
 	[Fact]
 	public void Offerwall()
