@@ -36,7 +36,7 @@ public class GameTests
 	{
 		Run(250);
 		Assert.Equal(8.5f, bar.health, 3);
-		Assert.Equal(bar.health / 17, bar.healthslider.sliderValue);
+		Assert.Equal(bar.health / bar.healthForLabel, bar.healthslider.sliderValue);
 		Run(251);
 		Assert.Equal(0, Time.timeScale);
 	}
